@@ -247,8 +247,8 @@ namespace TNM8_CSharp_TestHarness
         /// </summary>
         private void buttonGetSchemaIDs_Click(object sender, EventArgs e)
         {
-            TNM8_Staging.ErrorCode tnmErrorCode = TNM8_Staging.ErrorCode.success;
-            TNM8_Staging.ErrorCode eodErrorCode = TNM8_Staging.ErrorCode.success;
+            TNM8_Staging.ErrorCode tnmErrorCode = TNM8_Staging.ErrorCode.OK;
+            TNM8_Staging.ErrorCode eodErrorCode = TNM8_Staging.ErrorCode.OK;
             string tnmSchemaID = "";
             string eodSchemaID = "";
 
@@ -257,10 +257,10 @@ namespace TNM8_CSharp_TestHarness
             // display schema discriminator form if user has entered an invalid SD1 or SD2 value
             // note that we do this only when a valid value for ID was entered; if not valid, this behavior would affect 
             // how the other fields can be tested
-            if (tnmErrorCode == TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator1 ||
-                tnmErrorCode == TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator2 ||
-                tnmErrorCode == TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator1 ||
-                tnmErrorCode == TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator2)
+            if (tnmErrorCode == TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR1_REQUIRED ||
+                tnmErrorCode == TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR2_REQUIRED ||
+                tnmErrorCode == TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR1 ||
+                tnmErrorCode == TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR2)
             {
                 // The library returns a schema ID alongside a discriminator error, and that ID
                 // locates the tables of valid values. A null schema skips the dialog, and the
@@ -268,8 +268,8 @@ namespace TNM8_CSharp_TestHarness
                 var schema = this.stageObject.GetSchemaByID("tnm", tnmSchemaID);
                 if (schema != null)
                 {
-                    var discr1Table = schema.GetTableByDataItem(DataItem.schemaDisc1);
-                    var discr2Table = schema.GetTableByDataItem(DataItem.schemaDisc2);
+                    var discr1Table = schema.GetTableByDataItem(DataItem.DISCRIMINATOR1);
+                    var discr2Table = schema.GetTableByDataItem(DataItem.DISCRIMINATOR2);
 
                     // show the schema discriminator form so the user can select a valid combination for discriminator 1 and 2
                     var discriminatorForm = new SchemaDiscriminatorForm();
@@ -291,16 +291,16 @@ namespace TNM8_CSharp_TestHarness
                     }
                 }
             }
-            else if (eodErrorCode == TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator1 ||
-                     eodErrorCode == TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator2 ||
-                     eodErrorCode == TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator1 ||
-                     eodErrorCode == TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator2)
+            else if (eodErrorCode == TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR1_REQUIRED ||
+                     eodErrorCode == TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR2_REQUIRED ||
+                     eodErrorCode == TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR1 ||
+                     eodErrorCode == TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR2)
             {
                 var schema = this.stageObject.GetSchemaByID("eod", eodSchemaID);
                 if (schema != null)
                 {
-                    var discr1Table = schema.GetTableByDataItem(DataItem.schemaDisc1);
-                    var discr2Table = schema.GetTableByDataItem(DataItem.schemaDisc2);
+                    var discr1Table = schema.GetTableByDataItem(DataItem.DISCRIMINATOR1);
+                    var discr2Table = schema.GetTableByDataItem(DataItem.DISCRIMINATOR2);
 
                     // show the schema discriminator form so the user can select a valid combination for discriminator 1 and 2
                     var discriminatorForm = new SchemaDiscriminatorForm();
@@ -329,8 +329,8 @@ namespace TNM8_CSharp_TestHarness
         /// </summary>
         private void CalculateSchemaID(out string tnmSchemaID, out string eodSchemaID, out TNM8_Staging.ErrorCode tnmErrorCode, out TNM8_Staging.ErrorCode eodErrorCode)
         {
-            tnmErrorCode = TNM8_Staging.ErrorCode.success;            
-            eodErrorCode = TNM8_Staging.ErrorCode.success;                         
+            tnmErrorCode = TNM8_Staging.ErrorCode.OK;            
+            eodErrorCode = TNM8_Staging.ErrorCode.OK;                         
             tnmSchemaID = "";
             eodSchemaID = "";
 
@@ -389,43 +389,43 @@ namespace TNM8_CSharp_TestHarness
                 tnmSchemaID = stageObject.GetSchemaID("tnm", this.textBoxSite.Text, this.textBoxHist.Text, this.textBoxBehavior.Text, this.textBoxSex.Text, this.textBoxAge.Text, this.textBoxDiscriminator1.Text, this.textBoxDiscriminator2.Text, out tnmErrorCode);
                 switch (tnmErrorCode)
                 {
-                    case TNM8_Staging.ErrorCode.success:
+                    case TNM8_Staging.ErrorCode.OK:
                         this.textBoxSchemaID.Text = tnmSchemaID;
                         break;
-                    case TNM8_Staging.ErrorCode.invalidSite:
+                    case TNM8_Staging.ErrorCode.INVALID_SITE:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for primary site is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidHistology:
+                    case TNM8_Staging.ErrorCode.INVALID_HIST:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for histology is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingBehaviorCode:
+                    case TNM8_Staging.ErrorCode.BEHAVIOR_REQUIRED:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for behavior is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidSex:
+                    case TNM8_Staging.ErrorCode.SEX_REQUIRED:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for sex is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingAge:
+                    case TNM8_Staging.ErrorCode.INVALID_AGE:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for age is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator1:
+                    case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR1_REQUIRED:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for schema discriminator 1 is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator2:
+                    case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR2_REQUIRED:
                         this.textBoxErrorMessage.Text += "TNM: A valid value for schema discriminator 2 is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidBehavior:
+                    case TNM8_Staging.ErrorCode.INVALID_BEHAVIOR:
                         this.textBoxErrorMessage.Text += "TNM: This value of Behavior does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidSex:
+                    case TNM8_Staging.ErrorCode.INVALID_SEX:
                         this.textBoxErrorMessage.Text += "TNM: This value of Sex does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator1:
+                    case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR1:
                         this.textBoxErrorMessage.Text += "TNM: This value of Schema Discriminator 1 does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator2:
+                    case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR2:
                         this.textBoxErrorMessage.Text += "TNM: This value of Schema Discriminator 2 does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.unknownSchemaID:
+                    case TNM8_Staging.ErrorCode.SCHEMA_ID_NOT_FOUND:
                         // No message is added here. The returned ID is shown in the schema ID box,
                         // and only the line break is appended to the error box.
                         this.textBoxSchemaID.Text = tnmSchemaID; // the function sets a schema ID in this case, even though returning an error.
@@ -445,45 +445,45 @@ namespace TNM8_CSharp_TestHarness
                 eodSchemaID = stageObject.GetSchemaID("eod", this.textBoxSite.Text, this.textBoxHist.Text, this.textBoxBehavior.Text, this.textBoxSex.Text, this.textBoxAge.Text, this.textBoxDiscriminator1.Text, this.textBoxDiscriminator2.Text, out eodErrorCode);
                 switch (eodErrorCode)
                 {
-                    case TNM8_Staging.ErrorCode.success:
+                    case TNM8_Staging.ErrorCode.OK:
                         this.textBoxEODSchemaID.Text = eodSchemaID;
                         break;
                     // This EOD code has no TNM counterpart above, so TNM falls to the default
                     // message for it. The extra leading line break sets this message apart.
-                    case TNM8_Staging.ErrorCode.errorCalculatingSchemaID:
+                    case TNM8_Staging.ErrorCode.SCHEMA_NOT_APPLICABLE:
                         this.textBoxErrorMessage.Text += Environment.NewLine + "EOD: A schema ID could not be determined for this case.  This should be treated as an error.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidSite:
+                    case TNM8_Staging.ErrorCode.INVALID_SITE:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for primary site is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidHistology:
+                    case TNM8_Staging.ErrorCode.INVALID_HIST:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for histology is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingBehaviorCode:
+                    case TNM8_Staging.ErrorCode.BEHAVIOR_REQUIRED:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for behavior is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidSex:
+                    case TNM8_Staging.ErrorCode.SEX_REQUIRED:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for sex is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingAge:
+                    case TNM8_Staging.ErrorCode.INVALID_AGE:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for age is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator1:
+                    case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR1_REQUIRED:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for schema discriminator 1 is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.missingOrInvalidValueForSchemaDiscriminator2:
+                    case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR2_REQUIRED:
                         this.textBoxErrorMessage.Text += "EOD: A valid value for schema discriminator 2 is required.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidBehavior:
+                    case TNM8_Staging.ErrorCode.INVALID_BEHAVIOR:
                         this.textBoxErrorMessage.Text += "EOD: This value of Behavior does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidSex:
+                    case TNM8_Staging.ErrorCode.INVALID_SEX:
                         this.textBoxErrorMessage.Text += "EOD: This value of Sex does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator1:
+                    case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR1:
                         this.textBoxErrorMessage.Text += "EOD: This value of Schema Discriminator 1 does not map to a schema.";
                         break;
-                    case TNM8_Staging.ErrorCode.invalidValueForSchemaDiscriminator2:
+                    case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR2:
                         this.textBoxErrorMessage.Text += "EOD: This value of Schema Discriminator 2 does not map to a schema.";
                         break;
                     default:
@@ -679,8 +679,8 @@ namespace TNM8_CSharp_TestHarness
             var callbackCellValueIndex = 0;
             var rangeLow = "";
             var rangeHigh = "";
-            // The range index and bounds start at 0 and empty, and the call receives them by ref.
-            var flag = table.IsCellValueRange(rowIndex, ref callbackCellValueIndex, ref rangeLow, ref rangeHigh);
+            // The range index and bounds start at 0 and empty, and the call sets them as out values.
+            var flag = table.IsCellValueRange(rowIndex, out callbackCellValueIndex, out rangeLow, out rangeHigh);
         }
     }
 }
