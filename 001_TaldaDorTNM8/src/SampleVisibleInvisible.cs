@@ -81,7 +81,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             Label lbl = (Label)pnl.Controls.Find("lblHeader", false)[0];
 
             int iTop = 0;
-            List<TNM8_Staging.DataItem> SSDIList = stageObject.GetSSDIs("eod", schemaid);
+            List<DataItem> SSDIList = stageObject.GetSSDIs("eod", schemaid);
             pnl.Width = 500;
             pnl.Controls.Clear();
 
@@ -91,7 +91,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             iTop = 30;
             Control[] c = pnlDisplayItems.Controls.Find("txt995", true);
             TextBox txtVariable = (TextBox)c[0];
-            foreach (TNM8_Staging.DataItem di in SSDIList)
+            foreach (DataItem di in SSDIList)
             {
             
                 int SSDIItemNo = (int)di;
@@ -210,9 +210,9 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             }
             SchemaTable result;
             if (algorithm =="eod")
-                 result = stageObject.GetTableByDataItem( algorithm, schemaId, (TNM8_Staging.DataItem)NaaccrItem);
+                 result = stageObject.GetTableByDataItem( algorithm, schemaId, (DataItem)NaaccrItem);
             else
-                 result = stageObject.GetTableByDataItem(algorithm, ajccId , (TNM8_Staging.DataItem)NaaccrItem);
+                 result = stageObject.GetTableByDataItem(algorithm, ajccId , (DataItem)NaaccrItem);
 
 
             TNM8LookupForm form = new TNM8LookupForm();
@@ -444,107 +444,107 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             switch (code)
             {
                
-                case TNM8_Staging.ErrorCode.BehaviorRequired:
+                case TNM8_Staging.ErrorCode.BEHAVIOR_REQUIRED:
                     sRet = ("Behavior Required");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidAlgorithm:
+                case TNM8_Staging.ErrorCode.INVALID_ALGORITHM:
                     sRet = ("Invalid algorithm was used");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidAge:
+                case TNM8_Staging.ErrorCode.INVALID_AGE:
                     sRet = ("Invalid age");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidSex:
+                case TNM8_Staging.ErrorCode.INVALID_SEX:
                     sRet = ("Invalid sex");
                     break;
 
-                case TNM8_Staging.ErrorCode.SexRequired:
+                case TNM8_Staging.ErrorCode.SEX_REQUIRED:
                     sRet = ("Sex is required");
                     break;
                
-                case TNM8_Staging.ErrorCode.InvalidBehavior:
+                case TNM8_Staging.ErrorCode.INVALID_BEHAVIOR:
                     sRet = ("Invalid behavior was used.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidHisto:
+                case TNM8_Staging.ErrorCode.INVALID_HIST:
                     sRet = ("Invalid histology was used.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidIndexNumber:
+                case TNM8_Staging.ErrorCode.INVALID_INDEX:
                     sRet = ("Invalid schema index.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidSchemaDisc1:
+                case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR1:
                     sRet = ("Invalid schema discriminator 1.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidSchemaDisc2:
+                case TNM8_Staging.ErrorCode.INVALID_SCHEMA_DISCRIMINATOR2:
                     sRet = ("Invalid schema discriminator 2.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SchemaDisc1Required:
+                case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR1_REQUIRED:
                     sRet = ("Schema descriminator 1 required");
                     break;
 
-                case TNM8_Staging.ErrorCode.SchemaDisc2Required:
+                case TNM8_Staging.ErrorCode.SCHEMA_DISCRIMINATOR2_REQUIRED:
                     sRet = ("Schema descriminator 2 required");
                     break;
                
-                case TNM8_Staging.ErrorCode.InvalidSchemaIDMatch:
+                case TNM8_Staging.ErrorCode.INVALID_SCHEMA_ID:
                     sRet = ("Invalid schema id");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidSchemaIndex:
+                case TNM8_Staging.ErrorCode.INVALID_SCHEMA_INDEX:
                     sRet = ("Invalid schema index.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidSite:
+                case TNM8_Staging.ErrorCode.INVALID_SITE:
                     sRet = ("Invalid site");
                     break;
                 
-                case TNM8_Staging.ErrorCode.InvalidTableIndex:
+                case TNM8_Staging.ErrorCode.INVALID_TABLE_INDEX:
                     sRet = ("Invalid table index.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.Null4Schema:
+                case TNM8_Staging.ErrorCode.SCHEMA_NOT_APPLICABLE:
                     sRet = ("Schema not applicable for this case.");
                     break;
 
-                case TNM8_Staging.ErrorCode.SchemaIsIsError:
+                case TNM8_Staging.ErrorCode.STAGE_GROUP_IS_ERROR:
                     sRet = ("Stage group IS error");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SchemaNotGroupable:
+                case TNM8_Staging.ErrorCode.STAGE_GROUP_NOT_DEFINED:
                     sRet = ("Stage group is not defined.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SchemaNotReady:
+                case TNM8_Staging.ErrorCode.STAGE_GROUP_NOT_FOUND:
                     sRet = ("Stage group is not found.");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SchemaNotReportable:
+                case TNM8_Staging.ErrorCode.STAGE_GROUP_YP_NOT_REPORTABLE:
                     sRet = ("Stage group is not reportable");
                     break;
                 
-                case TNM8_Staging.ErrorCode.StageElementIsMissing:
+                case TNM8_Staging.ErrorCode.STAGING_ELEMENT_MISSING:
                     sRet = ("Staging element is missing.");
                     break;
                
-                case TNM8_Staging.ErrorCode.SystemErr:
+                case TNM8_Staging.ErrorCode.SYSTEM_ERROR:
                     sRet = ("System error");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SystemErrInit:
+                case TNM8_Staging.ErrorCode.SYSTEM_ERROR_INIT:
                     sRet = ("System error initializing");
                     break;
                 
-                case TNM8_Staging.ErrorCode.SystemException:
+                case TNM8_Staging.ErrorCode.SYSTEM_EXCEPTION:
                     sRet = ("System exception" );
                     break;
                 
-                case TNM8_Staging.ErrorCode.TableMissing:
+                case TNM8_Staging.ErrorCode.TABLE_NOT_FOUND:
                     sRet = ("Table not found.");
                     break;
             }
