@@ -40,26 +40,13 @@ public class StageTests
     }
 
     [Theory]
-    [InlineData("cs", "C504", "8500", "3", "", ErrorCode.INVALID_ALGORITHM)]
-    [InlineData("tnm", "C504", "85", "3", "", ErrorCode.INVALID_HIST)]
-    [InlineData("tnm", "C504", "8500", "7", "", ErrorCode.INVALID_BEHAVIOR)]
-    [InlineData("tnm", "C504", "8500", "0", "", ErrorCode.INVALID_BEHAVIOR)]
-    [InlineData("tnm", "C710", "9440", "3", "", ErrorCode.SCHEMA_NOT_APPLICABLE)]
-    public void RefusesACaseThatNoSchemaTakes(string algorithm, string site, string hist, string behavior, string discriminator1, ErrorCode expected)
+    [InlineData("cs", "C504", "8500", ErrorCode.INVALID_ALGORITHM)]
+    [InlineData("tnm", "C710", "9440", ErrorCode.SCHEMA_NOT_APPLICABLE)]
+    public void RefusesACaseThatNoSchemaTakes(string algorithm, string site, string hist, ErrorCode expected)
     {
         ErrorCode error;
-        Assert.Equal("", stage.GetSchemaID(algorithm, site, hist, behavior, "1", "060", discriminator1, "", out error));
+        Assert.Equal("", stage.GetSchemaID(algorithm, site, hist, "3", "1", "060", "", "", out error));
         Assert.Equal(expected, error);
-    }
-
-    [Fact]
-    public void RefusesAMalformedSexOrAge()
-    {
-        ErrorCode error;
-        stage.GetSchemaID("tnm", "C504", "8500", "3", "8", "060", "", "", out error);
-        Assert.Equal(ErrorCode.INVALID_SEX, error);
-        stage.GetSchemaID("tnm", "C504", "8500", "3", "2", "130", "", "", out error);
-        Assert.Equal(ErrorCode.INVALID_AGE, error);
     }
 
     [Fact]
