@@ -55,18 +55,18 @@ std::vector<std::string> Split(const std::string &text, char separator)
     return parts;
 }
 
-std::vector<int> Items(const std::string &text)
-{
-    std::vector<int> items;
-    for (const std::string &part : Split(text, ',')) if (!part.empty()) items.push_back(std::stoi(part));
-    return items;
-}
-
 std::vector<std::string> List(const std::string &text)
 {
     std::vector<std::string> list;
     for (const std::string &part : Split(text, ',')) if (!part.empty()) list.push_back(part);
     return list;
+}
+
+std::vector<int> Items(const std::string &text)
+{
+    std::vector<int> items;
+    for (const std::string &part : List(text)) items.push_back(std::stoi(part));
+    return items;
 }
 
 // Reads tnm8.dat. Each line is a record of '|'-separated fields that adds to the last schema or
@@ -237,10 +237,10 @@ const char *TNM_CalculateSchemaID(const char *algorithm, const char *site, const
         if ((values[i].empty() && differ) || kept.empty()) {
             *errorCode = values[i].empty() ? required[i] : invalid[i];
             // The harness opens the discriminator tables of the schema returned with this error.
-            const std::string *id = nullptr;
-            for (const Candidate &candidate : candidates)
-                if (i >= 2 && !id && Has(*candidate.schema, 3924 + i)) id = &candidate.schema->id;
-            return Str(id);
+            if (i >= 2)
+                for (const Candidate &candidate : candidates)
+                    if (Has(*candidate.schema, 3924 + i)) return candidate.schema->id.c_str();
+            return Empty;
         }
         candidates = kept;
     }
