@@ -76,13 +76,15 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
         }
         private void LoadSSDIs(Panel pnl, string schemaid)
         {
-            // The header must be taken before Clear so it survives. Clear removes the SSDI rows
-            // from an earlier compute, so a recompute does not stack them.
+            // The header must be taken before Clear so it survives. The SSDI rows from an earlier
+            // compute are disposed and cleared, so a recompute neither stacks nor leaks them.
             Label lbl = (Label)pnl.Controls.Find("lblHeader", false)[0];
 
             int iTop = 0;
             List<DataItem> SSDIList = stageObject.GetSSDIs("eod", schemaid);
             pnl.Width = 500;
+            foreach (Control old in pnl.Controls.Cast<Control>().Where(x => x != lbl).ToList())
+                old.Dispose();
             pnl.Controls.Clear();
 
             pnl.Controls.Add(lbl);

@@ -109,10 +109,13 @@ public class SampleTests : IDisposable
         Assert.Equal(30 + 4 * 25, ssdis.Height);
         Assert.Equal("Oncotype Dx Recurrence Score-Invasive (3904)", Find<Label>("lbl3904").Text);
 
+        Control[] rows = ssdis.Controls.Cast<Control>().Where(x => x.Name != "lblHeader").ToArray();
         Compute("C162", "8140");
         Assert.Equal("00170", Find<TextBox>("txt3800").Text);
         Assert.Equal("17", Find<TextBox>("txt995").Text);
         Assert.Empty(Find<Panel>("pnlSSDIs").Controls.OfType<TextBox>());
+        Assert.All(rows, x => Assert.True(x.IsDisposed));
+        Assert.False(ssdis.Controls["lblHeader"].IsDisposed);
     }
 
     [Fact]
