@@ -1,5 +1,5 @@
 // Stand-in for the Jet OLE DB provider behind System.Data.OleDb, which is neither on Linux nor
-// implemented by Mono. Compiled into 001_TaldaDorTNM8 off Windows, where these types take the place
+// implemented by Mono. Compiled into TaldaDorTNM8 off Windows, where these types take the place
 // of System.Data's (warning CS0436). It reads the plain-text form of a database file: a line
 // "[table]" starts a table, the next line holds its column names and each later line a row, with
 // fields split by '|'; lines starting with '#' are comments. Fill runs a SELECT of named columns

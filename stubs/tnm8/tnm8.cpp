@@ -1,6 +1,6 @@
 // Stand-in for the native TNM8 staging library, which can't be had here. It exports the functions
 // that TNM8_Staging.TNM8_Interop declares and answers them from the small schema set in tnm8.dat,
-// read from the folder this library was loaded from. Built by 002_TNM8Staging on Linux as libtnm8.so.
+// read from the folder this library was loaded from. Built by TNM8_Staging on Linux as libtnm8.so.
 #include <dlfcn.h>
 #include <cstring>
 #include <fstream>
