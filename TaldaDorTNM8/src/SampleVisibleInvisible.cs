@@ -37,7 +37,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             OleDbConnection conn = new OleDbConnection();
             // The database is expected beside the executable. The Jet 4.0 provider is 32-bit only,
             // so the process must run as x86.
-            conn.ConnectionString = conn.ConnectionString = @"Provider = Microsoft.Jet.OLEDB.4.0; DATA SOURCE = " + Path.GetDirectoryName(Application.ExecutablePath) + @"\control.mdb";
+            conn.ConnectionString = @"Provider = Microsoft.Jet.OLEDB.4.0; DATA SOURCE = " + Path.GetDirectoryName(Application.ExecutablePath) + @"\control.mdb";
             OleDbDataAdapter da = new OleDbDataAdapter();
             OleDbCommand cmd = new OleDbCommand();
             cmd.CommandText = "select naaccr_item_no, description, fieldlength, promptingvalue from nccrv18 where ctl_array_crs = -1 and columnstart > 0";
@@ -88,11 +88,9 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             pnl.Controls.Clear();
 
             pnl.Controls.Add(lbl);
-
-            pnl.Controls.Add(lbl);
             iTop = 30;
             Control[] c = pnlDisplayItems.Controls.Find("txt995", true);
-            TextBox txtVariable = (TextBox)c[0];
+            TextBox txtAjccId = (TextBox)c[0];
             foreach (DataItem di in SSDIList)
             {
             
@@ -153,7 +151,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
 
             // Tag holds the expanded height set by LoadSection or LoadSSDIs. A section with no
             // rows has Tag 30, so clicking it never changes its height.
-            int iCollapsedHeight = int.Parse(pnl.Tag.ToString());
+            int iExpandedHeight = int.Parse(pnl.Tag.ToString());
             // 30 is the header band, because rows start at 30 in both builders. The first two
             // characters of the header text are swapped for the +/- marker.
             if (pnl.Height > 30)
@@ -163,7 +161,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             }
             else
             {
-                pnl.Height = iCollapsedHeight;
+                pnl.Height = iExpandedHeight;
                 ((Label)sender).Text = "- " + ((Label)sender).Text.Substring(2);
             }
             RepositionControls(pnl);
@@ -178,8 +176,8 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             string schemaId = txtSchema.Text;
 
             c = pnlDisplayItems.Controls.Find("txt995", true);
-            TextBox txtAlgorithm = (TextBox)c[0];
-            string algorithm = txtAlgorithm.Text;
+            TextBox txtAjccId = (TextBox)c[0];
+            string ajccId = txtAjccId.Text;
             string label="";
             string PromptingValue="";
             int length = 0;
@@ -191,7 +189,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
 
 
 
-            ShowLookup(iNaaccrItem, schemaId, algorithm, staging_algorithm);
+            ShowLookup(iNaaccrItem, schemaId, ajccId, staging_algorithm);
         }
 
         /// <summary>
@@ -228,7 +226,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
                     string label = "";
                     int length = 0;
                     string PromptingValue = "";
-                    GetNAACCRItemProperty((int)NaaccrItem, ref label, ref length, ref PromptingValue);
+                    GetNAACCRItemProperty(NaaccrItem, ref label, ref length, ref PromptingValue);
                     // The code is padded with spaces to the field width; for example, "1" with
                     // length 3 becomes "1  ".
                     string value = form.Value.PadRight(length);
@@ -243,7 +241,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
                         string label = "";
                         int length = 0;
                         string PromptingValue = "";
-                        GetNAACCRItemProperty( (int)NaaccrItem, ref label, ref length, ref PromptingValue);
+                        GetNAACCRItemProperty( NaaccrItem, ref label, ref length, ref PromptingValue);
                         string value = form.Value.PadRight(length);
 
                         ((TextBox)controls[0]).Text = value;
@@ -373,7 +371,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             TextBox txtAge = (TextBox)c[0];
 
             c = pnlDisplayItems.Controls.Find("txt995", true);
-            TextBox txtVariable = (TextBox)c[0];
+            TextBox txtAjccId = (TextBox)c[0];
 
 
             c = pnlDisplayItems.Controls.Find("txt3800", true);            
@@ -381,10 +379,10 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
 
 
             c = pnlDisplayItems.Controls.Find("txt3926", true);
-            TextBox txtSize1 = (TextBox)c[0];
+            TextBox txtDiscriminator1 = (TextBox)c[0];
 
             c = pnlDisplayItems.Controls.Find("txt3927", true);
-            TextBox txtSize2 = (TextBox)c[0];
+            TextBox txtDiscriminator2 = (TextBox)c[0];
 
             if (txtDateDX.Text == "")
             {
@@ -407,7 +405,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
 
 
             string eodSchemaId = stageObject.GetSchemaID("eod", txtSite.Text, txtHisto.Text, txtBehavior.Text, txtSex.Text, txtAge.Text,
-                txtSize1.Text, txtSize2.Text, out EOD_ret);
+                txtDiscriminator1.Text, txtDiscriminator2.Text, out EOD_ret);
 
 
             txtSchema.Text = eodSchemaId.ToString();  // just in case not ready for compute TNM yet!
@@ -421,10 +419,10 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
 
                 // compute the AJCC Schema id.
                 string tnmSchemaId = stageObject.GetSchemaID("tnm", txtSite.Text, txtHisto.Text, txtBehavior.Text, txtSex.Text, txtAge.Text,
-                    txtSize1.Text, txtSize2.Text, out TNM_ret);
+                    txtDiscriminator1.Text, txtDiscriminator2.Text, out TNM_ret);
                 // The TNM result is written even when TNM_ret reports an error, so txt995 can hold
                 // an id that did not compute cleanly.
-                txtVariable.Text = tnmSchemaId;
+                txtAjccId.Text = tnmSchemaId;
 
                 if (TNM_ret != 0)
                 {
@@ -566,11 +564,11 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             foreach (string section in sections)
             {
                 string header = section.Split('=')[0];
-                int[] items1 = StringToIntList(section.Split('=')[1]).ToArray();
+                int[] items = StringToIntList(section.Split('=')[1]).ToArray();
 
 
                 
-                Panel pnl = LoadSection(header, items1);
+                Panel pnl = LoadSection(header, items);
 
                 pnl.Top = iTop;
                 if (header.Equals("SSDI"))
