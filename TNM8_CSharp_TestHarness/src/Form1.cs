@@ -676,11 +676,11 @@ namespace TNM8_CSharp_TestHarness
             var tableIndex = this.comboBoxSchemaTables.SelectedIndex;
             var table = schema.Tables[tableIndex];
 
-            var callbackCellValueIndex = 0;
+            var rangeType = 0;
             var rangeLow = "";
             var rangeHigh = "";
-            // The range index and bounds start at 0 and empty, and the call sets them as out values.
-            var flag = table.IsCellValueRange(rowIndex, out callbackCellValueIndex, out rangeLow, out rangeHigh);
+            // The range type and bounds start at 0 and empty, and the call sets them as out values.
+            table.IsCellValueRange(rowIndex, out rangeType, out rangeLow, out rangeHigh);
         }
     }
 }

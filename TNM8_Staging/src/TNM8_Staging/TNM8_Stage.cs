@@ -48,8 +48,7 @@ namespace TNM8_Staging
             libVersion = "0.0.0.0";
             baseVersion = "0.0.0.0";
 
-            IntPtr tmpVersion = IntPtr.Zero;
-            tmpVersion = TNM8_Interop.TNM_GetVersion();
+            IntPtr tmpVersion = TNM8_Interop.TNM_GetVersion();
 
             baseVersion = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(tmpVersion);
             libVersion = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
