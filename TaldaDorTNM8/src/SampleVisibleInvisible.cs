@@ -77,14 +77,20 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
         private void LoadSSDIs(Panel pnl, string schemaid)
         {
             // The header must be taken before Clear so it survives. The SSDI rows from an earlier
-            // compute are disposed and cleared, so a recompute neither stacks nor leaks them.
+            // compute are disposed and cleared, so a recompute neither stacks nor leaks them. A
+            // lookup button, the only button with an image, has its own copy of the image list's
+            // bitmap and its own font; disposing the button leaves both, so they are disposed here.
             Label lbl = (Label)pnl.Controls.Find("lblHeader", false)[0];
 
             int iTop = 0;
             List<DataItem> SSDIList = stageObject.GetSSDIs("eod", schemaid);
             pnl.Width = 500;
             foreach (Control old in pnl.Controls.Cast<Control>().Where(x => x != lbl).ToList())
+            {
+                Button btn = old as Button;
+                if (btn != null && btn.Image != null) { btn.Image.Dispose(); btn.Font.Dispose(); }
                 old.Dispose();
+            }
             pnl.Controls.Clear();
 
             pnl.Controls.Add(lbl);

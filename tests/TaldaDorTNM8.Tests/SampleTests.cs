@@ -2,6 +2,7 @@ extern alias Sample;
 
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -110,11 +111,16 @@ public class SampleTests : IDisposable
         Assert.Equal("Oncotype Dx Recurrence Score-Invasive (3904)", Find<Label>("lbl3904").Text);
 
         Control[] rows = ssdis.Controls.Cast<Control>().Where(x => x.Name != "lblHeader").ToArray();
+        Button lookup = (Button)rows.Single(x => x.Name == "btn3904");
+        Image image = lookup.Image;
+        Font font = lookup.Font;
         Compute("C162", "8140");
         Assert.Equal("00170", Find<TextBox>("txt3800").Text);
         Assert.Equal("17", Find<TextBox>("txt995").Text);
         Assert.Empty(Find<Panel>("pnlSSDIs").Controls.OfType<TextBox>());
         Assert.All(rows, x => Assert.True(x.IsDisposed));
+        Assert.Throws<ArgumentException>(() => image.Width);
+        Assert.Throws<ArgumentException>(() => font.ToHfont());
         Assert.False(ssdis.Controls["lblHeader"].IsDisposed);
     }
 
