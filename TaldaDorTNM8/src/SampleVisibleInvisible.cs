@@ -17,7 +17,6 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
         /// This is the vertical spacing between rows in every section.
         /// </summary>
         private int row_height = 25;
-        private int r = 10;
         private Panel pnlDisplayItems;
         private ImageList imageList1;
         public TNM8_Staging.TNM8_Stage stageObject = new TNM8_Staging.TNM8_Stage();
@@ -82,7 +81,6 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             // bitmap and its own font; disposing the button leaves both, so they are disposed here.
             Label lbl = (Label)pnl.Controls.Find("lblHeader", false)[0];
 
-            int iTop = 0;
             List<DataItem> SSDIList = stageObject.GetSSDIs("eod", schemaid);
             pnl.Width = 500;
             foreach (Control old in pnl.Controls.Cast<Control>().Where(x => x != lbl).ToList())
@@ -94,9 +92,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             pnl.Controls.Clear();
 
             pnl.Controls.Add(lbl);
-            iTop = 30;
-            Control[] c = pnlDisplayItems.Controls.Find("txt995", true);
-            TextBox txtAjccId = (TextBox)c[0];
+            int iTop = 30;
             foreach (DataItem di in SSDIList)
             {
             
@@ -205,9 +201,6 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
         /// </summary>
         private void ShowLookup(int NaaccrItem, string schemaId, string ajccId, string algorithm)
         {
-            Control[] c = pnlDisplayItems.Controls.Find("txt3800", true);
-            TextBox txtSchema = (TextBox)c[0];
-
             // An empty schema id means BtnCompute_Click has not yet filled txt3800.
             if (schemaId == "")
             {
@@ -352,8 +345,8 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
         }
         private void BtnCompute_Click(object sender, EventArgs e)
         {
-            TNM8_Staging.ErrorCode TNM_ret = 0;
-            TNM8_Staging.ErrorCode EOD_ret = 0;
+            TNM8_Staging.ErrorCode TNM_ret = TNM8_Staging.ErrorCode.OK;
+            TNM8_Staging.ErrorCode EOD_ret = TNM8_Staging.ErrorCode.OK;
 
 
             // Every Find(...)[0] below throws IndexOutOfRangeException unless the Display setting
@@ -414,9 +407,9 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
                 txtDiscriminator1.Text, txtDiscriminator2.Text, out EOD_ret);
 
 
-            txtSchema.Text = eodSchemaId.ToString();  // just in case not ready for compute TNM yet!
+            txtSchema.Text = eodSchemaId;  // just in case not ready for compute TNM yet!
 
-            if (EOD_ret == 0) // only in this situation do we proceed with the AJCC schema id
+            if (EOD_ret == TNM8_Staging.ErrorCode.OK) // only in this situation do we proceed with the AJCC schema id
             {
                 // This needs a section whose header is exactly "SSDI". LoadDisplay gives only that
                 // panel the name searched for here.
@@ -430,7 +423,7 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
                 // an id that did not compute cleanly.
                 txtAjccId.Text = tnmSchemaId;
 
-                if (TNM_ret != 0)
+                if (TNM_ret != TNM8_Staging.ErrorCode.OK)
                 {
                     MessageBox.Show("Error computing TNM: " + GetErrorText(TNM_ret));
                 }
@@ -602,10 +595,6 @@ namespace TaldaDor.TNM8 // please pay attention to this namespace name for DLL 8
             }
         }
 
-        private void btnFindSchema_Click_1(object sender, EventArgs e)
-        {
-
-        }
         private void RepositionControls(Panel currentSection)
         {
 
