@@ -32,9 +32,6 @@ namespace TNM8_CSharp_TestHarness
             this.Text = String.Format("TNM8 sample application using C# version {0}, C++ version {1}", versionCS, versionC);
 
             // get all schemas for TNM and EOD
-            var numTNMSchemas = this.stageObject.NumSchemas("tnm");
-            var numEODSchemas = this.stageObject.NumSchemas("eod");
-
             // The lists are loaded before the combo boxes are filled, because each combo item is
             // built from the list entry at the same position.
             this.GetSchemas("tnm", ref this.masterTNMList);
@@ -150,10 +147,8 @@ namespace TNM8_CSharp_TestHarness
             this.textBoxTab1SchemaID.Text = schema.ID;
             this.textBoxTNMChapterNumber.Text = schema.ChapterNumber;
 
-            var numSSDIs = 0;
-            var numRequiredDataItems = 0;
-            numSSDIs = schema.NumSSDIs();
-            numRequiredDataItems = schema.NumRequiredDataItemsForStaging();
+            var numSSDIs = schema.NumSSDIs();
+            var numRequiredDataItems = schema.NumRequiredDataItemsForStaging();
             this.labelNumTNMSSDIs.Text = "# SSDIs: " + numSSDIs.ToString();
             this.labelNumTNMRequiredDataItems.Text = "# Required data items: " + numRequiredDataItems.ToString();
 
@@ -512,8 +507,7 @@ namespace TNM8_CSharp_TestHarness
             this.textBoxTab2SchemaID.Text = schema.ID;
             this.textBoxEODChapterNumber.Text = schema.ChapterNumber;
 
-            var numSSDIs = 0;
-            numSSDIs = schema.NumSSDIs();
+            var numSSDIs = schema.NumSSDIs();
             this.labelNumEODSSDIs.Text = "# SSDIs: " + numSSDIs.ToString();
 
             // populate the list of tables for this schema
