@@ -95,8 +95,6 @@ public class SchemaTable
     /// </summary>
     public string GetCode(int i, int j)
     {
-        string code = "";
-
         if (i<0 || i>=Data.Count)
         {
             return "";
@@ -108,8 +106,7 @@ public class SchemaTable
             return "";
         }
 
-        code = row[j];
-        return code;
+        return row[j];
     }
 
     /// <summary>
@@ -118,8 +115,6 @@ public class SchemaTable
     /// </summary>
     public bool IsCellValueRange(int i, out int rangeType, out string lowValue, out string highValue)
     {
-        bool ret = false;
-
         lowValue = "";
         highValue = "";
 
@@ -143,7 +138,7 @@ public class SchemaTable
 
         // The native side addresses the table by schema index and table index, so these must match
         // the load order in TNM8_Stage.GetSchemas.
-        ret = TNM8_Staging.TNM8_Interop.TNM_IsCellValueRange(algorithm, _parentInternalIndex, _internalIndex, i, maxBufferLength, ref rangeType, _lowValue, _highValue, ref errorCode);
+        bool ret = TNM8_Staging.TNM8_Interop.TNM_IsCellValueRange(algorithm, _parentInternalIndex, _internalIndex, i, maxBufferLength, ref rangeType, _lowValue, _highValue, ref errorCode);
 
         if (errorCode == 0)
         {
@@ -163,17 +158,13 @@ public class SchemaTable
     /// </summary>
     public bool IsCellValueValid(string code)
     {
-        bool ret = false;
-        
         int errorCode = 0;
 
         string algorithm = "";
         if (_algorithm == Algorithm.TNM) algorithm = "tnm";
         else if (_algorithm == Algorithm.EOD) algorithm = "eod";
 
-        ret = TNM8_Staging.TNM8_Interop.TNM_IsCellValueValid(algorithm, _parentInternalIndex, _internalIndex, code,  ref errorCode);
-
-        return ret;
+        return TNM8_Staging.TNM8_Interop.TNM_IsCellValueValid(algorithm, _parentInternalIndex, _internalIndex, code,  ref errorCode);
     }
 
 

@@ -60,16 +60,13 @@ namespace TNM8_Staging
         /// </summary>
         public string GetSchemaID(string algorithm, string site, string hist, string behavior, string sex, string age, string discriminator1, string discriminator2, out ErrorCode errorCode)
         {
-            errorCode = ErrorCode.OK;
-
             int tmpErrorCode = 0;
 
             IntPtr tmpID = TNM8_Interop.TNM_CalculateSchemaID(algorithm, site, hist, behavior, sex, age, discriminator1, discriminator2, ref tmpErrorCode);
 
             errorCode = (ErrorCode)tmpErrorCode;
 
-            string id = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(tmpID);
-            return id;
+            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(tmpID);
         }
         
         
@@ -116,8 +113,7 @@ namespace TNM8_Staging
                 return null;
             }
 
-            Schema schema = schemaList[index];
-            return schema;
+            return schemaList[index];
         }
 
         /// <summary>
@@ -278,8 +274,6 @@ namespace TNM8_Staging
                     table.DefaultValue = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(tmp);
                     table.isSSDI = TNM8_Interop.TNM_TableIsSSDI(algorithm, j, k, ref errorCode);
                     table.hasRanges = TNM8_Interop.TNM_TableHasRanges(algorithm, j, k, ref errorCode);
-                    // Repeats the primary-column call from above and drops the result.
-                    TNM8_Interop.TNM_GetTablePrimaryColumn(algorithm, j, k, ref errorCode);
 
 
                     int numNotes = TNM8_Interop.TNM_NumTableNotes(algorithm, j, k, ref errorCode);
@@ -300,8 +294,7 @@ namespace TNM8_Staging
                         tmp = TNM8_Interop.TNM_GetTableColumnTitle(algorithm, j, k, l, ref errorCode);
                         col.Title = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(tmp);
                         col.IsDescription = TNM8_Interop.TNM_IsTableColumnDescription(algorithm, j, k, l, ref errorCode);
-                        DataItem item = (DataItem)TNM8_Interop.TNM_GetTableColumnDataItem(algorithm, j, k, l, ref errorCode);
-                        col.Item = item;
+                        col.Item = (DataItem)TNM8_Interop.TNM_GetTableColumnDataItem(algorithm, j, k, l, ref errorCode);
                         table.Columns.Add(col);
 
                     }
