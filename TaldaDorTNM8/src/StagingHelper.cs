@@ -135,7 +135,6 @@ namespace TaldaDor.TNM8
         private List<Schema> GetTNMSchemas()
         {
             List<Schema> tnmSchemas = new List<Schema>();
-            tnmSchemas.Clear();
             int status = 0;
             int tnmSchemaCnt = TNM8_Interop.TNM_NumSchemas("tnm");
             for (int schemaIndex = 0; schemaIndex < tnmSchemaCnt; schemaIndex++)
